@@ -69,16 +69,15 @@ namespace Sellerix.Common
         }
         public static void LongToShortShortShortShort(long value, out short b, out short b1, out short b2, out short b3)
         {
-            // Each 16-bit part keeps only its low 15 bits, so every output short is non-negative.
-            b3 = (short)((value >> 0) & 0x7fff);
-            b2 = (short)((value >> 16) & 0x7fff);
-            b1 = (short)((value >> 32) & 0x7fff);
-            b = (short)((value >> 48) & 0x7fff);
+            b3 = (short)((value >> 0) & 0xffff);
+            b2 = (short)((value >> 16) & 0xffff);
+            b1 = (short)((value >> 32) & 0xffff);
+            b = (short)((value >> 48) & 0xffff);
 
         }
         public static long ShortShortShortShortToLong(short s, short s1, short s2, short s3)
         {
-            return (long)s << 48 | (long)s1 << 32 | (long)s2 << 16 | (long)s3;
+            return (long)s << 48 | (long)(ushort)s1 << 32 | (long)(ushort)s2 << 16 | (long)(ushort)s3;
         }
     }
 }

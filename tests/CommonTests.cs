@@ -74,12 +74,9 @@ public class CommonTests
         Assert.Equal(0x0001000200030004L, v);
         CustomMask.LongToShortShortShortShort(v, out short s, out short s1, out short s2, out short s3);
         Assert.Equal((1, 2, 3, 4), (s, s1, s2, s3));
-    }
-
-    [Fact]
-    public void SplitLongKeepsFifteenBits()
-    {
-        CustomMask.LongToShortShortShortShort(-1L, out short s, out short s1, out short s2, out short s3);
-        Assert.Equal((0x7fff, 0x7fff, 0x7fff, 0x7fff), (s, s1, s2, s3));
+        v = CustomMask.ShortShortShortShortToLong(1, -2, 3, -4);
+        Assert.Equal(0x0001FFFE0003FFFCL, v);
+        CustomMask.LongToShortShortShortShort(v, out s, out s1, out s2, out s3);
+        Assert.Equal((1, -2, 3, -4), (s, s1, s2, s3));
     }
 }
