@@ -24,16 +24,16 @@ namespace Sellerix.Common
         {
             // GetValues lists values in ascending order with None first, so index 0 maps to None,
             // 1 to First and 8 to Eighth. An index above 8 throws IndexOutOfRangeException.
-            ByteIndex temp = (ByteIndex)Enum.GetValues(typeof(ByteIndex)).GetValue(index);
+            ByteIndex flag = (ByteIndex)Enum.GetValues(typeof(ByteIndex)).GetValue(index);
             // Index 0 (None) is always reported as contained, because any value AND 0 equals 0.
-            return (from & temp) == temp;
+            return (from & flag) == flag;
         }
         public static ByteIndex AddIndex(this ByteIndex from, byte index)
         {
             // Uses the same index mapping as ContainsIndex, so adding index 0 leaves the value
             // unchanged.
-            ByteIndex temp = (ByteIndex)Enum.GetValues(typeof(ByteIndex)).GetValue(index);
-            from |= temp;
+            ByteIndex flag = (ByteIndex)Enum.GetValues(typeof(ByteIndex)).GetValue(index);
+            from |= flag;
             return from;
         }
     }
